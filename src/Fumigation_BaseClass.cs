@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using SolvoRio.Library.DBComponents;
+using RankAlpha.Library.DBComponents;
 
 
 namespace ValbeNex

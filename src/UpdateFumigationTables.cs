@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 using RankAlpha.Library.DBComponents;
 using RankAlpha.Library.SMK_DBComponents;
-using Fumigation_Properties;
+using static ValbeNex.Fumigation_Properties;
 
 namespace ValbeNex {
     /// <summary>

@@ -8,7 +8,7 @@ using System.Configuration;
 using IXNEDEXDocuments_BySea;
 using RankAlpha.Library.DBComponents;
 using RankAlpha.Library.SMK_DBComponents;
-using RankAlpha.Library.Resources;
+using RankAlpha.Library_Resources;
 namespace ValbeNex
 {
 	/// <summary>

@@ -459,7 +459,7 @@ namespace ValbeNex
             // form-level field.
             GetContNoValue();
             rpt.Cont_No = Cont_no;
-            Form frmPreview = new IXNEDEXDocuments_BySea.frmPreviewReport(rpt, "Fumigation Booking Form");
+            Form frmPreview = new IXNEDEXDocuments_BySea.frmPreviewReport(rpt, "Application For Fumigation");
             OpenWinForm(ref frmPreview);
 
 			rptFumigationBooking rptBooking = new rptFumigationBooking(this.DBDataset);

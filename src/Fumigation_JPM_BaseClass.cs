@@ -245,13 +245,13 @@ namespace ValbeNex
 					NewTbl["L_Add1"]		= DR["L_ADD1"];
 					NewTbl["L_Add2"]		= DR["L_ADD2"];
 					NewTbl["L_Add3"]		= DR["L_ADD3"];
-					// The L_Add4 and O_Add4 output columns are never filled here, so they stay
-					// DBNull.
+					NewTbl["L_Add4"]		= DR["L_ADD4"];
 					NewTbl["O_Code"]		= DR["O_TRADER"];
 					NewTbl["O_Name"]		= DR["O_NAME"];
 					NewTbl["O_Add1"]		= DR["O_ADD1"];
 					NewTbl["O_Add2"]		= DR["O_ADD2"];
 					NewTbl["O_Add3"]		= DR["O_ADD3"];
+					NewTbl["O_Add4"]		= DR["O_ADD4"];
 					NewTbl["Good_Desc1"]	= DR["GOOD_DESC1"];
 					NewTbl["Good_Desc2"]	= DR["GOOD_DESC2"];
 					NewTbl["Weight"]		= DR["WEIGHT"];

@@ -321,9 +321,7 @@ namespace ValbeNex {
             cmd.Parameters.Add(new SqlParameter("@REQUEST_CONTACT_NO", SqlDbType.NVarChar, 15, "REQUEST_CONTACT_NO"));
             cmd.Parameters.Add(new SqlParameter("@REQUEST_FAX_NO", SqlDbType.NVarChar, 15, "REQUEST_FAX_NO"));
             cmd.Parameters.Add(new SqlParameter("@DATE_OF_REQUEST", SqlDbType.DateTime, 8, "DATE_OF_REQUEST"));
-            // The parameter and source column names here have a lowercase i, unlike the
-            // @FUMIGATION_DEST placeholder in the SQL text.
-            cmd.Parameters.Add(new SqlParameter("@FUMiGATION_DEST", SqlDbType.NVarChar, 20, "FUMiGATION_DEST"));
+            cmd.Parameters.Add(new SqlParameter("@FUMIGATION_DEST", SqlDbType.NVarChar, 20, "FUMIGATION_DEST"));
             cmd.Parameters.Add(new SqlParameter("@FUMIGATION_CMP", SqlDbType.NVarChar, 40, "FUMIGATION_CMP"));
             cmd.Parameters.Add(new SqlParameter("@FUMIGATION_CMP_FAX", SqlDbType.NVarChar, 15, "FUMIGATION_CMP_FAX"));
             cmd.Parameters.Add(new SqlParameter("@FUMIGATION_CMP_TEL", SqlDbType.NVarChar, 30, "FUMIGATION_CMP_TEL"));

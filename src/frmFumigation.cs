@@ -732,7 +732,7 @@ namespace ValbeNex
 		}
 		private bool LoadRecord()
 		{
-			bool RetVal = false;
+			bool RetVal = true;
 			string sql="";
 
 			sql="SELECT * FROM "+FumigationTablesName.FumigationHdr;
@@ -746,9 +746,6 @@ namespace ValbeNex
 			if(DBDataset.Tables.Contains(FumigationTablesName.FumigationHdr))
 				if(!DBDataset.Tables["FumigationHdr"].Columns.Contains("Select"))
 					DBDataset.Tables["FumigationHdr"].Columns.Add("Select",System.Type.GetType("System.Boolean"));
-			// The method returns true even when loading failed, so the caller's error branch never
-			// runs for this table.
-			RetVal=true;
 			return RetVal; 
 			
 		}

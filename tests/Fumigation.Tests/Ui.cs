@@ -86,15 +86,19 @@ namespace ValbeNex.Tests
 					seen.Add(form);
 					Action<Form> handler = dialogHandler;
 					dialogHandler = null;
-					try
+					// Run outside the timer's tick, so that the timer goes on closing message boxes.
+					marshal.BeginInvoke((Action)(() =>
 					{
-						handler(form);
-					}
-					catch (Exception error)
-					{
-						errors.Add(error);
-					}
-					form.Close();
+						try
+						{
+							handler(form);
+						}
+						catch (Exception error)
+						{
+							errors.Add(error);
+						}
+						form.Close();
+					}));
 				}
 			}
 		}

@@ -37,6 +37,25 @@ namespace ValbeNex.Tests
 		}
 
 		[Fact]
+		public void StartWithoutAJobTableOpensNoListing()
+		{
+			Db.Execute("ALTER TABLE AIRFILE RENAME TO AIRFILE_AWAY");
+			try
+			{
+				Ui.Run(() =>
+				{
+					using (Listing listing = new Listing())
+						Assert.False(listing.Opened);
+				});
+			}
+			finally
+			{
+				Db.Execute("ALTER TABLE AIRFILE_AWAY RENAME TO AIRFILE");
+			}
+			Assert.Empty(Ui.Messages);
+		}
+
+		[Fact]
 		public void DateSearchEnablesAndDisablesTheDates()
 		{
 			Ui.Run(() =>

@@ -18,17 +18,22 @@ namespace ValbeNex.Tests
 			File.Delete("printer.log");
 		}
 
-		[Fact]
-		public void PrintSendsBothFormsOfTheSavedJobToThePrinter()
+		static void Print(string job)
 		{
 			Ui.Run(() =>
 			{
 				using (Listing listing = new Listing())
 				{
-					listing.Tick("SE26/0001");
+					listing.Tick(job);
 					Ui.Click(listing.Form, "btnPrint");
 				}
 			});
+		}
+
+		[Fact]
+		public void PrintSendsBothFormsOfTheSavedJobToThePrinter()
+		{
+			Print("SE26/0001");
 			Assert.Empty(Ui.Messages);
 			string printed = File.ReadAllText("printer.log");
 			Assert.Contains("Application For Fumigation", printed);
@@ -41,14 +46,7 @@ namespace ValbeNex.Tests
 		[Fact]
 		public void PrintOfAJobWithoutApplicationSaysSo()
 		{
-			Ui.Run(() =>
-			{
-				using (Listing listing = new Listing())
-				{
-					listing.Tick("LD26/0002");
-					Ui.Click(listing.Form, "btnPrint");
-				}
-			});
+			Print("LD26/0002");
 			Assert.Equal(new[] { "No Fumigation application has been Found for this record." }, Ui.Messages);
 			Assert.False(File.Exists("printer.log"));
 		}

@@ -167,7 +167,10 @@ namespace ValbeNex.Tests
 			Query(sql);
 		}
 
-		/// <summary>Sets an appSetting for the steps, as a changed App.config would.</summary>
+		/// <summary>
+		/// Sets an appSetting for the steps, as a changed App.config would, in the configuration
+		/// that Mono's configuration system keeps.
+		/// </summary>
 		public static void WithSetting(string key, string value, Action steps)
 		{
 			object configSystem = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);

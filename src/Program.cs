@@ -7,7 +7,7 @@ namespace ValbeNex
 	{
 		/// <summary>
 		/// Opens the main window with the "Export -Fumigation" listing inside it. When the listing
-		/// cannot open its databases, it has already said so, and the program ends.
+		/// cannot open its databases or find its tables, the program ends.
 		/// </summary>
 		[STAThread]
 		static void Main()

@@ -401,7 +401,7 @@ class TokenWriter
     }
 }
 
-/// <summary>Reads the RPC parameters: NVARCHAR and NTEXT, BIT, INT, FLOAT and DATETIME.</summary>
+/// <summary>Reads the RPC parameters: NVARCHAR, BIT, INT and DATETIME.</summary>
 class TdsReader(byte[] data, int position)
 {
     public bool AtEnd => position >= data.Length;
@@ -439,23 +439,15 @@ class TdsReader(byte[] data, int position)
                 for (int chunk = Int32(); chunk != 0; chunk = Int32())
                     chunks.Append(Text(chunk));
                 return Typed(NpgsqlDbType.Text, chunks.ToString());
-            case 0x63:
-                Int32();
-                Skip(5);
-                int textLength = Int32();
-                return Typed(NpgsqlDbType.Text, textLength == -1 ? null : Text(textLength));
             case 0x26:
             case 0x68:
-            case 0x6D:
             case 0x6F:
                 Byte();
                 byte size = Byte();
                 if (size == 0)
-                    return Typed(type == 0x26 ? NpgsqlDbType.Integer : type == 0x68 ? NpgsqlDbType.Boolean : type == 0x6D ? NpgsqlDbType.Double : NpgsqlDbType.Timestamp, null);
+                    return Typed(type == 0x26 ? NpgsqlDbType.Integer : type == 0x68 ? NpgsqlDbType.Boolean : NpgsqlDbType.Timestamp, null);
                 if (type == 0x68)
                     return Typed(NpgsqlDbType.Boolean, Byte() != 0);
-                if (type == 0x6D)
-                    return Typed(NpgsqlDbType.Double, size == 8 ? BitConverter.Int64BitsToDouble(Int64()) : BitConverter.Int32BitsToSingle(Int32()));
                 if (type == 0x6F)
                     return Typed(NpgsqlDbType.Timestamp, new DateTime(1900, 1, 1).AddDays(Int32()).AddTicks((long)Math.Round((uint)Int32() * (double)TimeSpan.TicksPerSecond / 300)));
                 return size == 8 ? Typed(NpgsqlDbType.Bigint, Int64()) : Typed(NpgsqlDbType.Integer, size == 4 ? Int32() : size == 2 ? (short)UInt16() : Byte());

@@ -313,8 +313,8 @@ namespace ValbeNex
 				// This must run after Branch and Job_No are assigned above, because the container
 				// query is built from those two fields.
 				LoadFumigationContTables();
-				DataRow[] drJContainer = DBDataset.Tables[FumigationTablesName.JContaine].Select("job_no='" + dr["job_no"].ToString().Trim() + "'");
-				DataRow[] drContainers = DBDataset.Tables [FumigationTablesName.Fumigation_Cont].Select("job_no='" + dr["job_no"].ToString().Trim() + "'");
+				DataRow[] drJContainer = DBDataset.Tables[FumigationTablesName.JContaine].Select("job_no='" + SqlText(dr["job_no"].ToString().Trim()) + "'");
+				DataRow[] drContainers = DBDataset.Tables [FumigationTablesName.Fumigation_Cont].Select("job_no='" + SqlText(dr["job_no"].ToString().Trim()) + "'");
 				// Ticks each job container that already has a saved fumigation row with the same
 				// trimmed CT_NO. Containers with no saved row keep their existing Select value.
 				for(int c=0; c<drJContainer.Length; c++)
@@ -329,7 +329,7 @@ namespace ValbeNex
 				}
 				// The grid shows only the current (non-deleted) container rows of this job, so the
 				// ticks set above appear in the Select column.
-				DataView dv = new DataView(DBDataset.Tables ["JContaine"],"job_no='" + dr["job_no"].ToString().Trim() + "'","",DataViewRowState.CurrentRows);
+				DataView dv = new DataView(DBDataset.Tables ["JContaine"],"job_no='" + SqlText(dr["job_no"].ToString().Trim()) + "'","",DataViewRowState.CurrentRows);
 				DisplayData (Fields_Fumigation,dv);
 			}
 		}
@@ -351,7 +351,7 @@ namespace ValbeNex
 				dr = rows[0];
                 
 				LoadFumigationContTables();
-				DataRow[] drContainers = DBDataset.Tables [FumigationTablesName.Fumigation_Cont].Select("job_no='" + dr["job_no"].ToString().Trim() + "'");
+				DataRow[] drContainers = DBDataset.Tables [FumigationTablesName.Fumigation_Cont].Select("job_no='" + SqlText(dr["job_no"].ToString().Trim()) + "'");
                 for (int i = 0; i <drContainers.Length; i++)
                 {
                     // No separator goes after the last item. For example, three containers A, B

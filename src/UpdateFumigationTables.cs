@@ -12,8 +12,8 @@ namespace ValbeNex {
     /// <summary>
     /// Replaces one fumigation job in two passes over shared state: the header rows for Branch,
     /// Job_No and Trx_Type, then the container rows for Job_No and Branch. Each pass deletes and
-    /// pushes to the database before inserting and pushing again, so a failure part way can leave
-    /// the job with its old rows gone and no new ones.
+    /// pushes to the database before inserting and pushing again, all in one transaction, so a
+    /// failure part way leaves the job with its old rows.
     /// </summary>
     public class UpdateFumigationTables {
         /// <summary>
@@ -30,12 +30,14 @@ namespace ValbeNex {
             TableDBAccess = DBConnection;
 
             try {
+                new SqlCommand("BEGIN TRANSACTION", TableDBAccess.MSSQLConnection).ExecuteNonQuery();
+
                 // Update Fumigation_Hdr Table
                 LoadFumigationHdrTables(Fields_FumigationHdr);
 
-                // This filter puts the raw field values inside quotes with no doubling, unlike the
-                // SQL text built in the load methods.
-                string RowFilter = "Branch='" + Fields_FumigationHdr.Branch + "' and Job_No='" + Fields_FumigationHdr.Job_No + "'  and Trx_Type='" + Fields_FumigationHdr.Trx_Type + "' ";
+                // This filter doubles the quotes of the field values, like the SQL text built in
+                // the load methods.
+                string RowFilter = "Branch='" + EscapeSqlValue(Fields_FumigationHdr.Branch) + "' and Job_No='" + EscapeSqlValue(Fields_FumigationHdr.Job_No) + "'  and Trx_Type='" + EscapeSqlValue(Fields_FumigationHdr.Trx_Type) + "' ";
                 DataRow[] TblRow = DBDataset.Tables[FumigationTablesName.FumigationHdr].Select(RowFilter);
 
                 // Deleted rows are only marked in the DataTable; the adapter Update below runs a
@@ -116,7 +118,7 @@ namespace ValbeNex {
                 // Container handling runs only when the JContaine table already holds rows for
                 // this job and branch; if it has none, existing Fumigation_Cont rows are left
                 // untouched.
-                DataRow[] CheckRow = DBDataset.Tables[FumigationTablesName.JContaine].Select("Job_no='" + Fields_FumigationHdr.Job_No + "' AND Branch ='" + Fields_FumigationHdr.Branch + "'");
+                DataRow[] CheckRow = DBDataset.Tables[FumigationTablesName.JContaine].Select("Job_no='" + EscapeSqlValue(Fields_FumigationHdr.Job_No) + "' AND Branch ='" + EscapeSqlValue(Fields_FumigationHdr.Branch) + "'");
                 if (CheckRow.Length > 0) {
                     // The container rows are loaded first so the old ones for this job are present
                     // in the dataset to be deleted.
@@ -124,7 +126,7 @@ namespace ValbeNex {
 
                     // Matches on Job_no and Branch only, so container rows for every Trx_Type of
                     // the job are removed, while the header step is limited to one Trx_Type.
-                    DataRow[] DeRow = DBDataset.Tables[FumigationTablesName.Fumigation_Cont].Select("Job_no='" + Fields_FumigationHdr.Job_No + "' AND Branch ='" + Fields_FumigationHdr.Branch + "'");
+                    DataRow[] DeRow = DBDataset.Tables[FumigationTablesName.Fumigation_Cont].Select("Job_no='" + EscapeSqlValue(Fields_FumigationHdr.Job_No) + "' AND Branch ='" + EscapeSqlValue(Fields_FumigationHdr.Branch) + "'");
                     if (DeRow.Length != 0) {
                         for (int Index = 0; Index < DeRow.Length; Index++) {
                             DeRow[Index].Delete();
@@ -140,7 +142,7 @@ namespace ValbeNex {
                     }
                     // Only containers whose SELECT flag is true are copied; if none is, the job is
                     // left with no container rows after the delete above.
-                    DataRow[] CtRow = DBDataset.Tables[FumigationTablesName.JContaine].Select("Job_no='" + Fields_FumigationHdr.Job_No + "' AND Branch ='" + Fields_FumigationHdr.Branch + "' AND Select ='true'");
+                    DataRow[] CtRow = DBDataset.Tables[FumigationTablesName.JContaine].Select("Job_no='" + EscapeSqlValue(Fields_FumigationHdr.Job_No) + "' AND Branch ='" + EscapeSqlValue(Fields_FumigationHdr.Branch) + "' AND Select ='true'");
                     if (CtRow.Length > 0) {
                         for (int Index = 0; Index < CtRow.Length; Index++) {
                             //Insert Cont info into Fumigation_Cont
@@ -165,12 +167,22 @@ namespace ValbeNex {
                 }
 
                 // Reached only when every adapter update that ran returned true.
+                new SqlCommand("COMMIT TRANSACTION", TableDBAccess.MSSQLConnection).ExecuteNonQuery();
                 status = true;
             } catch (Exception ex) {
                 // Any exception, including from the load or from a DataTable operation, is
                 // reported here and turned into a false result.
                 MessageBox.Show(ex.Source + "\n" + ex.Message, "SaveFumigationTable");
                 status = false;
+            } finally {
+                // A failed save takes back its deletes; with a lost connection the transaction is
+                // already gone.
+                if (!status) {
+                    try {
+                        new SqlCommand("ROLLBACK TRANSACTION", TableDBAccess.MSSQLConnection).ExecuteNonQuery();
+                    } catch (Exception) {
+                    }
+                }
             }
             return status;
         }
@@ -206,7 +218,7 @@ namespace ValbeNex {
             return status;
         }
 
-        // Double the quotes of a value placed inside a quoted SQL literal
+        // Double the quotes of a value placed inside a quoted SQL literal or DataTable filter
         private static string EscapeSqlValue(string value) {
             return value == null ? null : value.Replace("'", "''");
         }
@@ -331,9 +343,9 @@ namespace ValbeNex {
             cmd.Parameters.Add(new SqlParameter("@BOOKING_TIME", SqlDbType.NVarChar, 15, "BOOKING_TIME"));
 
             // Original Primary Key columns for update/delete
-            cmd.Parameters.Add(new SqlParameter("@OriginalJobNo", SqlDbType.NVarChar, 15, "JOB_NO"));
-            cmd.Parameters.Add(new SqlParameter("@OriginalTrxType", SqlDbType.NVarChar, 1, "TRX_TYPE"));
-            cmd.Parameters.Add(new SqlParameter("@OriginalBranch", SqlDbType.NVarChar, 3, "BRANCH"));
+            cmd.Parameters.Add(new SqlParameter("@OriginalJobNo", SqlDbType.NVarChar, 15, "JOB_NO")).SourceVersion = DataRowVersion.Original;
+            cmd.Parameters.Add(new SqlParameter("@OriginalTrxType", SqlDbType.NVarChar, 1, "TRX_TYPE")).SourceVersion = DataRowVersion.Original;
+            cmd.Parameters.Add(new SqlParameter("@OriginalBranch", SqlDbType.NVarChar, 3, "BRANCH")).SourceVersion = DataRowVersion.Original;
         }
 
         // Update dataset's Fumigation table to real table
@@ -403,10 +415,10 @@ namespace ValbeNex {
             cmd.Parameters.Add(new SqlParameter("@TYPE", SqlDbType.NVarChar, 2, "TYPE"));
             
             // Original Primary Key columns for update/delete
-            cmd.Parameters.Add(new SqlParameter("@OriginalJobNo", SqlDbType.NVarChar, 15, "JOB_NO"));
-            cmd.Parameters.Add(new SqlParameter("@OriginalTrxType", SqlDbType.NVarChar, 2, "TRX_TYPE"));
-            cmd.Parameters.Add(new SqlParameter("@OriginalBranch", SqlDbType.NVarChar, 3, "BRANCH"));
-            cmd.Parameters.Add(new SqlParameter("@OriginalCT_NO", SqlDbType.NVarChar, 17, "CT_NO"));
+            cmd.Parameters.Add(new SqlParameter("@OriginalJobNo", SqlDbType.NVarChar, 15, "JOB_NO")).SourceVersion = DataRowVersion.Original;
+            cmd.Parameters.Add(new SqlParameter("@OriginalTrxType", SqlDbType.NVarChar, 2, "TRX_TYPE")).SourceVersion = DataRowVersion.Original;
+            cmd.Parameters.Add(new SqlParameter("@OriginalBranch", SqlDbType.NVarChar, 3, "BRANCH")).SourceVersion = DataRowVersion.Original;
+            cmd.Parameters.Add(new SqlParameter("@OriginalCT_NO", SqlDbType.NVarChar, 17, "CT_NO")).SourceVersion = DataRowVersion.Original;
         }
 
         /// <summary>

@@ -622,8 +622,6 @@ namespace ValbeNex
 		{
 			string sWhere="";
 			string sWhere1="";
-			this.btnPreview.Enabled = true;
-			this.btnPrint.Enabled=true;		
 			ds.Clear();
 			if(this.chkDateSearch.Checked)
 			{
@@ -653,6 +651,8 @@ namespace ValbeNex
 			{
 				return ;
 			}
+			this.btnPreview.Enabled = true;
+			this.btnPrint.Enabled=true;		
 		
 		}
 		private void btnPreview_Click(object sender, System.EventArgs e)
@@ -823,17 +823,19 @@ namespace ValbeNex
 				if(!LoadRecord())
 				{
 					MessageBox.Show("error");
+					return;
 				}
 				if(!LoadFumigation_Cont())
 				{
 					MessageBox.Show("error");
+					return;
 				}
 
 			foreach (DataRow dr_jobNo in dr)
 				{
 					jobNo = dr_jobNo["job_no"].ToString();
 					
-					dr1= this.DBDataset.Tables[FumigationTablesName.FumigationHdr].Select("Job_no='"+jobNo+"'");
+					dr1= this.DBDataset.Tables[FumigationTablesName.FumigationHdr].Select("Job_no='"+jobNo.Replace("'","''")+"'");
 					
 					dt = this.DBDataset.Tables[FumigationTablesName.FumigationHdr].Clone();
 					dr_n=dt.NewRow();
@@ -851,7 +853,7 @@ namespace ValbeNex
 					dt.Rows.Add(dr_n);
 
 					//search the current Fumigation_Cont table for the CT_Nos.
-					dr3 = this.DBDataset.Tables[FumigationTablesName.Fumigation_Cont].Select("Job_no='"+jobNo+"'");
+					dr3 = this.DBDataset.Tables[FumigationTablesName.Fumigation_Cont].Select("Job_no='"+jobNo.Replace("'","''")+"'");
 					Cont_no = "";
 					// Joins the job's container numbers with " / " between them and none after the
 					// last. For example, three rows A, B, C give "A / B / C". No rows leave

@@ -102,6 +102,23 @@ namespace ValbeNex.Tests
 			}));
 			Assert.Equal(1, Db.Query("SELECT * FROM FumigationHdr").Rows.Count);
 			Assert.Equal(0, Db.Query("SELECT * FROM Fumigation_Cont").Rows.Count);
+
+			// A save whose insert fails after the delete keeps the saved row.
+			try
+			{
+				Ui.Run(() => OpenEntryForm("SE26/0001", entry =>
+				{
+					Ui.Find<TextEdit>(entry, "txtPIC").Text = "MR LIM";
+					Db.Execute("ALTER TABLE FumigationHdr RENAME COLUMN BOOKING_TIME TO BOOKING_TIME_AWAY");
+					Ui.Click(entry, "btnSave");
+				}));
+			}
+			finally
+			{
+				Db.Execute("ALTER TABLE FumigationHdr RENAME COLUMN BOOKING_TIME_AWAY TO BOOKING_TIME");
+			}
+			Assert.DoesNotContain("Successfully save!", Ui.Messages);
+			Assert.Equal("MR TAN", Db.Query("SELECT PIC FROM FumigationHdr").Rows.Cast<DataRow>().Single()[0]);
 		}
 
 		[Fact]

@@ -71,7 +71,7 @@ namespace ValbeNex.Tests
 			{
 				Db.Execute("ALTER TABLE FumigationHdr_away RENAME TO FumigationHdr");
 			}
-			Assert.Equal(new[] { "Fail to open FumigationHdr table.", "error", "No Fumigation application has been Found for this record." }, Ui.Messages);
+			Assert.Equal(new[] { "Fail to open FumigationHdr table.", "error" }, Ui.Messages);
 		}
 	}
 }

@@ -897,11 +897,9 @@ namespace ValbeNex
 		/// </summary>
 		private void OpenWinForm(ref System.Windows.Forms.Form childForm)
 		{
-			Form curChildForm;
 			// Loop through all of the form's MDI children.
-			foreach(Form curChildForm_loopVariable in this.MdiChildren)
+			foreach(Form curChildForm in this.MdiChildren)
 			{
-				curChildForm = curChildForm_loopVariable;
 				if(curChildForm.Text==childForm.Text)
 				{
 					curChildForm.Activate();
